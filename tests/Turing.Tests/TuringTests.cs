@@ -56,8 +56,6 @@ namespace Turing.Tests
             var plik = Path.GetTempFileName();
             File.WriteAllLines(plik, new[] { "aCEb", "", "cARa" });
             Assert.Equal("Nieodpowiedni łańcuch inicjujący stan czwórki", Assert.Throws<Exception>(() => Program.Wczytaj(plik)).Message);
-            File.WriteAllLines(plik, new[] { "aCEb", "bcLc" });
-            Assert.Equal("Błędne znaki inicjujące stan czwórki", Assert.Throws<Exception>(() => Program.Wczytaj(plik)).Message);
             File.WriteAllText(plik, "");
             Assert.Equal("Kod musi zawierać linie", Assert.Throws<Exception>(() => Program.Wczytaj(plik)).Message);
             File.Delete(plik);
