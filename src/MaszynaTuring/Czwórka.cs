@@ -34,12 +34,11 @@ namespace MaszynaTuring
         {
             // Both head states must be lowercase letters and both tape symbols uppercase, so
             // "aBCd" passes and "abCd" fails.
-            var warunek =
+            return
                 Char.IsLetter(czwórka.PoczątkowyStanGłowicy) && Char.IsLower(czwórka.PoczątkowyStanGłowicy) &&
                 Char.IsLetter(czwórka.PoczątkowyStanTaśmy) && Char.IsUpper(czwórka.PoczątkowyStanTaśmy) &&
                 Char.IsLetter(czwórka.KońcowyStanTaśmyLubKomenda) && Char.IsUpper(czwórka.KońcowyStanTaśmyLubKomenda) &&
                 Char.IsLetter(czwórka.KońcowyStanGłowicy) && Char.IsLower(czwórka.KońcowyStanGłowicy);
-            return warunek;
         }
         /// <summary>
         /// Prints the four fields in constructor order, so the string form round-trips through

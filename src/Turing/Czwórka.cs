@@ -33,12 +33,10 @@ namespace Turing
         {
             // Head states must be lowercase letters and tape symbols or commands uppercase
             // letters. For example, "aCEb" passes and "ACEb" fails.
-            bool sprawdzenie = char.IsLetter(czwórka.PoczątkowyStanGłowicy) && char.IsLower(czwórka.PoczątkowyStanGłowicy)
+            return char.IsLetter(czwórka.PoczątkowyStanGłowicy) && char.IsLower(czwórka.PoczątkowyStanGłowicy)
                 && char.IsLetter(czwórka.PoczątkowyStanTaśmy) && char.IsUpper(czwórka.PoczątkowyStanTaśmy)
                 && char.IsLetter(czwórka.KońcowyStanTaśmyLubKomenda) && char.IsUpper(czwórka.KońcowyStanTaśmyLubKomenda)
                 && char.IsLetter(czwórka.KońcowyStanGłowicy) && char.IsLower(czwórka.KońcowyStanGłowicy);
-
-            return sprawdzenie;
         }
 
         public override string ToString()

@@ -27,8 +27,7 @@ namespace Turing
                 czwórki.Add(new Czwórka(linia));
             }
 
-            Program program = new Program(czwórki);
-            return program;
+            return new Program(czwórki);
         }
 
         public List<Czwórka> Kod { get { return kod; } }
